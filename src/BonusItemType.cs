@@ -1,0 +1,14 @@
+public enum BonusItemType
+{
+    gold,
+    crystal,
+    missle,
+    shield,
+    support,
+    energy,
+    aircraft,
+    cardYeallow,
+    cardRed,
+    cardEvil,
+    cardStarfall
+}
