@@ -12,7 +12,6 @@ namespace UnityEngine
 {
     public class Object
     {
-        // Copies a prefab's component onto a new active object, as Unity's clone does.
         public static T Instantiate<T>(T original) where T : Component
         {
             var copy = (T)original.MemberwiseClone();
@@ -66,7 +65,7 @@ namespace UnityEngine
                 {
                     if (routine.Current is WaitForSeconds wait)
                     {
-                        Thread.Sleep(TimeSpan.FromSeconds(wait.seconds));
+                        Thread.Sleep((int)(wait.seconds * 1000));
                     }
                 }
             }
@@ -107,13 +106,13 @@ namespace UnityEngine
         public override string ToString() => $"({x}, {y}, {z})";
     }
 
-    public class Sprite : Object
+    public class Sprite
     {
         public string name;
         public float width, height;
     }
 
-    public class TextAsset : Object
+    public class TextAsset
     {
         public string text;
     }
@@ -132,11 +131,10 @@ namespace UnityEngine
     {
         private static readonly System.Random random = new System.Random();
 
-        // Leaves out max, as Unity's integer Range does.
         public static int Range(int min, int max) => random.Next(min, max);
     }
 
-    // Reads Unity's Resources folder, copied beside the built program; a name with no file gives null.
+    // Reads Unity's Resources folder, copied beside the built program.
     public static class Resources
     {
         public static T Load<T>(string path) where T : TextAsset, new()

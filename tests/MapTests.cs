@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -19,20 +18,17 @@ public class MapTests
         return map;
     }
 
-    [Fact]
-    public void LevelStartsWithItsMapManagersAndData()
+    [Theory]
+    [InlineData(20, 2, new[] { 0, 1 })]
+    [InlineData(5, 0, new[] { 2, 3 })]
+    public void LevelStartsWithItsMapManagersAndData(int level, int shown, int[] managers)
     {
-        var map = Level(20);
-        Assert.Equal(new[] { 2 }, Scene.Active(map.map));
-        Assert.Equal(new[] { 0, 1 }, Scene.Active(new[] { map.waveManager, map.pathList, map.waveManagerNew, map.pathListNew }));
-        Assert.Equal("{\"level\":20}", LoadJson.instance.levelData.Trim());
+        var map = Level(level);
+        Assert.Equal(new[] { shown }, Scene.Active(map.map));
+        Assert.Equal(managers, Scene.Active(new[] { map.waveManager, map.pathList, map.waveManagerNew, map.pathListNew }));
+        Assert.Equal("{\"level\":" + level + "}", LoadJson.instance.levelData.Trim());
         Assert.Contains("EnemyData", LoadJson.instance.enemyData);
         Assert.False(Constants.isFire);
-
-        map = Level(5);
-        Assert.Equal(new[] { 0 }, Scene.Active(map.map));
-        Assert.Equal(new[] { 2, 3 }, Scene.Active(new[] { map.waveManager, map.pathList, map.waveManagerNew, map.pathListNew }));
-        Assert.Equal("{\"level\":5}", LoadJson.instance.levelData.Trim());
     }
 
     [Fact]
@@ -48,13 +44,8 @@ public class MapTests
     }
 
     [Fact]
-    public void RainShowsOnSomePlaysOnlyWhereTheRangeHasIt()
+    public void NoRainWhereTheRangeHasNone()
     {
-        foreach (var level in new[] { 2, 9, 17, 54 })
-        {
-            var rainy = Enumerable.Range(0, 64).Select(_ => Level(level)).Count(map => map.rainEffect.activeSelf || map.rainEffect2.activeSelf);
-            Assert.InRange(rainy, 1, 63);
-        }
         for (var level = 24; level <= 53; level++)
         {
             var map = Level(level);

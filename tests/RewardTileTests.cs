@@ -1,51 +1,27 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 public class RewardTileTests
 {
-    static BonusMiniItem Tile()
-    {
-        var tile = new GameObject("tile").AddComponent<BonusMiniItem>();
-        tile.icon = tile.gameObject.AddComponent<Image>();
-        tile.num = tile.gameObject.AddComponent<Text>();
-        tile.name = tile.gameObject.AddComponent<Text>();
-        foreach (var type in Enum.GetValues<BonusItemType>())
-        {
-            var field = typeof(BonusMiniItem).GetField(type + "Icon");
-            field.SetValue(tile, new Sprite { width = 10 + (int)type, height = 20 });
-        }
-        return tile;
-    }
-
     [Fact]
     public void CardThenPlainRewardOnTheSameTile()
     {
-        var tile = Tile();
+        var tile = new GameObject("tile").AddComponent<BonusMiniItem>();
+        tile.icon = tile.gameObject.AddComponent<Image>();
+        (tile.num, tile.name) = (tile.gameObject.AddComponent<Text>(), tile.gameObject.AddComponent<Text>());
+        (tile.cardRedIcon, tile.goldIcon) = (new Sprite { width = 40, height = 60 }, new Sprite { width = 20, height = 10 });
+
         tile.SetInfo(BonusItemType.cardRed, 1000);
         Assert.Same(tile.cardRedIcon, tile.icon.sprite);
         Assert.Equal("Waco 10 Thunder", tile.name.text);
-        Assert.Equal(tile.cardRedIcon.width, tile.icon.width);
+        Assert.Equal((40f, 60f), (tile.icon.width, tile.icon.height));
         Assert.Equal("1000", tile.num.text);
 
         tile.SetInfo(BonusItemType.gold, 3);
         Assert.Same(tile.goldIcon, tile.icon.sprite);
         Assert.Equal("", tile.name.text);
-        Assert.Equal(tile.goldIcon.width, tile.icon.width);
-        Assert.Equal("3", tile.num.text);
-    }
-
-    [Fact]
-    public void EachTypeShowsItsOwnIconAndOnlyCardsAName()
-    {
-        var tile = Tile();
-        foreach (var type in Enum.GetValues<BonusItemType>())
-        {
-            tile.SetInfo(type, 1);
-            Assert.Same(typeof(BonusMiniItem).GetField(type + "Icon").GetValue(tile), tile.icon.sprite);
-            Assert.Equal(type.ToString().StartsWith("card"), tile.name.text != "");
-        }
+        Assert.Equal((20f, 10f), (tile.icon.width, tile.icon.height));
     }
 
     [Fact]

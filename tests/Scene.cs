@@ -2,10 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The tests share the engine stand-in's static objects, so they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Builds objects as a loaded scene holds them; the tests send Awake and Start as the host does.
 static class Scene
 {
     public static GameObject Off(string name)

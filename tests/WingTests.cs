@@ -1,6 +1,5 @@
-using System.Collections;
 using System.Diagnostics;
-using System.Reflection;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -22,35 +21,23 @@ public class WingTests
         return wing;
     }
 
-    static Explosion Prefab(string tag)
+    static Explosion Prefab(string name)
     {
-        var prefab = Scene.Off(tag);
-        prefab.tag = tag;
+        var prefab = Scene.Off(name);
+        prefab.tag = "explosion";
         return prefab.AddComponent<Explosion>();
-    }
-
-    [Fact]
-    public void WingFiresAfterFiveSeconds()
-    {
-        var wing = Wing(1);
-        var clock = Stopwatch.StartNew();
-        wing.gameObject.SendMessage("Start");
-        Assert.InRange(clock.Elapsed.TotalSeconds, 5, 10);
-        Assert.Equal(new[] { 2 }, Scene.Active(patterns));
     }
 
     [Theory]
     [InlineData(1, 2)]
     [InlineData(0, 3)]
     [InlineData(7, 3)]
-    public void PatternFollowsIdOnlyAfterTheWait(int id, int pattern)
+    public void WingFiresItsPatternAfterFiveSeconds(int id, int pattern)
     {
         var wing = Wing(id);
-        var start = (IEnumerator)typeof(Boss2Wing).GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wing, null);
-        Assert.True(start.MoveNext());
-        Assert.Equal(5, ((WaitForSeconds)start.Current).seconds);
-        Assert.Empty(Scene.Active(patterns));
-        start.MoveNext();
+        var clock = Stopwatch.StartNew();
+        wing.gameObject.SendMessage("Start");
+        Assert.InRange(clock.Elapsed.TotalSeconds, 5, 10);
         Assert.Equal(new[] { pattern }, Scene.Active(patterns));
     }
 
@@ -58,20 +45,19 @@ public class WingTests
     public void EachBulletTagGetsItsOutcome()
     {
         var wing = Wing(1);
-        var hits = new[] { ("danta", "E01", false), ("danta2", "E01", false), ("danta26", "E01", false), ("bullet9", "E01", true), ("dan5", "Fix2", false), ("enemy", null, true) };
+        var e01 = "E01(Clone)";
+        var hits = new[] { ("danta", e01, false), ("danta2", e01, false), ("danta26", e01, false), ("bullet9", e01, true), ("dan5", "Fix2(Clone)", false), ("enemy", null, true) };
         foreach (var (tag, explosion, fliesOn) in hits)
         {
             var bullet = new GameObject(tag) { tag = tag };
             bullet.transform.position = new Vector3(3, 1, 0);
             wing.gameObject.SendMessage("OnTriggerEnter2D", bullet.AddComponent<Collider2D>());
-            var e01 = GameObject.FindGameObjectsWithTag("E01");
-            var fix2 = GameObject.FindGameObjectsWithTag("Fix2");
-            var made = explosion == "E01" ? e01 : fix2;
-            Assert.Equal(explosion == null ? 0 : 1, e01.Length + fix2.Length);
-            if (explosion != null)
+            var made = GameObject.FindGameObjectsWithTag("explosion");
+            Assert.Equal(explosion, made.SingleOrDefault()?.name);
+            foreach (var explosionObject in made)
             {
-                Assert.Equal(tag == "dan5" ? wing.transform.position : bullet.transform.position, made[0].transform.position);
-                made[0].SetActive(false);
+                Assert.Equal(tag == "dan5" ? wing.transform.position : bullet.transform.position, explosionObject.transform.position);
+                explosionObject.SetActive(false);
             }
             Assert.Equal(fliesOn, bullet.activeSelf);
         }
