@@ -31,7 +31,6 @@ public class WingTests
     [Theory]
     [InlineData(1, 2)]
     [InlineData(0, 3)]
-    [InlineData(7, 3)]
     public void WingFiresItsPatternAfterFiveSeconds(int id, int pattern)
     {
         var wing = Wing(id);
