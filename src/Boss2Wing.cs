@@ -43,8 +43,7 @@ public class Boss2Wing : MonoBehaviour
     {
         if (other.CompareTag("danta") || other.CompareTag("danta2") || other.CompareTag("danta26"))
         {
-            var ExplosionE01 = GameManager.Instance.explosionE01Pool.New();
-            ExplosionE01.SetInfo(other.transform.position);
+            GameManager.Instance.explosionE01Pool.New().SetInfo(other.transform.position);
             other.gameObject.SetActive(false);
         }
 
@@ -54,16 +53,14 @@ public class Boss2Wing : MonoBehaviour
 
             // The bullet is left active so it keeps flying through the wing; only an explosion is
             // spawned.
-            var ExplosionE01 = GameManager.Instance.explosionE01Pool.New();
-            ExplosionE01.SetInfo(other.transform.position);
+            GameManager.Instance.explosionE01Pool.New().SetInfo(other.transform.position);
 
         }
 
         if (other.CompareTag("dan5"))
         {
             // This explosion goes at the wing's own position, not the bullet's.
-            var ExplosionE01 = GameManager.Instance.explosionFix2Pool.New();
-            ExplosionE01.SetInfo(transform.position);
+            GameManager.Instance.explosionFix2Pool.New().SetInfo(transform.position);
             other.gameObject.SetActive(false);
         }
     }
