@@ -33,8 +33,7 @@ public class MapControll : MonoBehaviour {
             map[0].SetActive(true);
             // Integer Random.Range excludes the upper bound, so this is 0 or 1 and rain shows in
             // about half of plays.
-            int random = Random.Range(0, 2);
-            if (random == 1)
+            if (Random.Range(0, 2) == 1)
             {
                 rainEffect.SetActive(true);
             }
@@ -43,8 +42,7 @@ public class MapControll : MonoBehaviour {
         if (level >= 9 && level <= 16)
         {
             map[1].SetActive(true);
-            int random2 = Random.Range(0, 2);
-            if (random2 == 1)
+            if (Random.Range(0, 2) == 1)
             {
                 rainEffect2.SetActive(true);
             }
@@ -52,8 +50,7 @@ public class MapControll : MonoBehaviour {
         if (level >= 17 && level <= 23)
         {
             map[2].SetActive(true);
-            int random3 = Random.Range(0, 2);
-            if (random3 == 1)
+            if (Random.Range(0, 2) == 1)
             {
                 rainEffect.SetActive(true);
             }
@@ -83,8 +80,7 @@ public class MapControll : MonoBehaviour {
 		if(level >= 54 && level <= 60)
         {
             map[1].SetActive(true);
-            int random3 = Random.Range(0, 2);
-            if (random3 == 1)
+            if (Random.Range(0, 2) == 1)
             {
                 rainEffect.SetActive(true);
             }
